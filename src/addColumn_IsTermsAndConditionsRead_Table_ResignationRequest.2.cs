@@ -1,0 +1,34 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using DAL.Workflow.ApplicationContext;
+
+namespace Migrations.Workflow.Migrations
+{
+    [DbContext(typeof(WorkflowContext))]
+    [Migration("20260330122926_addColumn_IsTermsAndConditionsRead_Table_ResignationRequest")]
+    public partial class addColumn_IsTermsAndConditionsRead_Table_ResignationRequest : Migration
+    {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Non-nullable with a default of false, so rows already in ResignationRequest get
+            // false and the column can be added to a populated table.
+            migrationBuilder.AddColumn<bool>(
+                name: "IsTermsAndConditionsRead",
+                table: "ResignationRequest",
+                type: "bit",
+                nullable: false,
+                defaultValue: false,
+                comment: "هل تمت قراءة الشروط والاحكام بواسطة الموظف (طرف اول)");
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // Dropping the column discards every recorded flag, and re-running Up resets all rows
+            // to false.
+            migrationBuilder.DropColumn(
+                name: "IsTermsAndConditionsRead",
+                table: "ResignationRequest");
+        }
+    }
+}
