@@ -11,5 +11,12 @@ namespace Migrations.Workflow.Migrations
     [Migration("20220516135602_UpdateBasisColEffect")]
     public partial class UpdateBasisColEffect : Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+        }
     }
 }

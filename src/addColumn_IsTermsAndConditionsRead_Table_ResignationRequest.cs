@@ -4,18 +4,26 @@ namespace Migrations.Workflow.Migrations
 {
     public partial class addColumn_IsTermsAndConditionsRead_Table_ResignationRequest : Migration
     {
-        BRARORIA.Current.CGlobalVariable_Class gclsCGlobalVariable_Class = new BRARORIA.Current.CGlobalVariable_Class();
-
-        protected override void Up(MigrationBuilder objMigrationBuilder)
+        protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Nullable, so existing resignation requests keep NULL and need no default.
-            objMigrationBuilder.AddColumn<int>("IsTermsAndConditionsRead", gclsCGlobalVariable_Class.MigrationSchema + ".TBL_RESIGNATION_REQUEST", nullable: true);
+            // Non-nullable with a default of false, so rows already in ResignationRequest get
+            // false and the column can be added to a populated table.
+            migrationBuilder.AddColumn<bool>(
+                name: "IsTermsAndConditionsRead",
+                table: "ResignationRequest",
+                type: "bit",
+                nullable: false,
+                defaultValue: false,
+                comment: "هل تمت قراءة الشروط والاحكام بواسطة الموظف (طرف اول)");
         }
 
-        protected override void Down(MigrationBuilder objMigrationBuilder)
+        protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // Builds the same schema-prefixed table name as Up, so rollback drops that column.
-            objMigrationBuilder.DropColumn("IsTermsAndConditionsRead", gclsCGlobalVariable_Class.MigrationSchema + ".TBL_RESIGNATION_REQUEST");
+            // Dropping the column discards every recorded flag, and re-running Up resets all rows
+            // to false.
+            migrationBuilder.DropColumn(
+                name: "IsTermsAndConditionsRead",
+                table: "ResignationRequest");
         }
     }
 }
